@@ -23,7 +23,7 @@ namespace Logger
                 }
                 lock(Lck_Error)
                 {
-									using (var myStream = new StreamWriter(S + "log" + "\\" + DateTime.Now.ToString("yyyyMMdd") + "loginfo.txt", true))
+									using (var myStream = new StreamWriter(S + "log" + Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMMdd") + "loginfo.txt", true))
 									{
 										myStream.WriteLine(DateTime.Now.ToString() + ">" + Msg);
                         

@@ -13,6 +13,18 @@ namespace Logger
         }
 
         [Fact]
+        public void LogInfoWritesDailyFileOnlyWhenAsked()
+        {
+            string Msg = Guid.NewGuid().ToString();
+            string Other = Guid.NewGuid().ToString();
+            LogHelper.LogInfo(Msg, true);
+            LogHelper.LogInfo(Other, false);
+            string[] Lines = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "log", DateTime.Now.ToString("yyyyMMdd") + "loginfo.txt"));
+            Assert.Contains(Lines, Line => Line.EndsWith(">" + Msg));
+            Assert.DoesNotContain(Lines, Line => Line.Contains(Other));
+        }
+
+        [Fact]
         public void LogErrorAppends()
         {
             string FileName = NewFile();
