@@ -16,14 +16,14 @@ namespace Logger
         {
             if (IsWrite == true)
             {
-                string S = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-                if (! Directory.Exists(S + "log"))
+                string baseDir = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+                if (! Directory.Exists(baseDir + "log"))
                 {
-                    Directory.CreateDirectory(S + "log");
+                    Directory.CreateDirectory(baseDir + "log");
                 }
                 lock(Lck_Error)
                 {
-									using (var myStream = new StreamWriter(S + "log" + Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMMdd") + "loginfo.txt", true))
+									using (var myStream = new StreamWriter(baseDir + "log" + Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMMdd") + "loginfo.txt", true))
 									{
 										myStream.WriteLine(DateTime.Now.ToString() + ">" + Msg);
                         
